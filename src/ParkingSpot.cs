@@ -40,7 +40,7 @@ public class ParkingSpot : MonoBehaviour {
 		if(fuel<=0 || health <=0){
 			// Fuel or health stays at or below zero on every later frame, so this flag keeps the
 			// loss from being reported more than once.
-			if(!saves.level_failed){
+			if(!saves.level_failed && !saves.level_comp){
 				saves.level_failed = true;
 				Analytics.gua.sendEventHit("Level "+saves.current_lvl,"Lose",null,-1);
 				manager.init_level_failed();
