@@ -4,7 +4,7 @@ public class ParkingSpot : MonoBehaviour {
 
 	public Save_score saves;
 	public GameObject ctr_obj, parking;
-	GameObject ps2;
+	GameObject spot;
 	public float health = 100.0f, fuel = 100.0f;
 	public GameManager manager;
 	public bool pickup_mission, ads_show;
@@ -97,9 +97,9 @@ public class ParkingSpot : MonoBehaviour {
 				AdmobAd.Instance().Init("ca-app-pub-XXXXXXXXXXXXXXXX/NNNNNNNNNN");
 				AdmobAd.Instance().LoadInterstitialAd();
 				}
-		ps2 = GameObject.Find("Parking");
-		if(ps2 != null){
-			ps2.SetActive(false);
+		spot = GameObject.Find("Parking");
+		if(spot != null){
+			spot.SetActive(false);
 		}
 		ctr_obj = GameObject.Find("Wheely");
 		ctr_obj.SetActive(false);
